@@ -1,0 +1,27 @@
+using DrameTo.Blazor.Icons.Core;
+using Microsoft.AspNetCore.Components.Rendering;
+
+namespace DrameTo.Blazor.Icons.Lucide;
+
+/// <summary>
+/// <para>
+/// <see href="https://lucide.dev/icons/clock-1"/>
+/// </para>
+/// </summary>
+public sealed class Clock1 : LucideIcon
+{
+    /// <inheritdoc />
+    protected override void AddContent(RenderTreeBuilder builder, ref int sequence)
+    {
+        // The face spans 2 to 22 on both axes, so the hand tips stay inside it.
+        builder.OpenElement(sequence++, "circle");
+        builder.AddAttribute(sequence++, "cx", "12");
+        builder.AddAttribute(sequence++, "cy", "12");
+        builder.AddAttribute(sequence++, "r", "10");
+        builder.CloseElement();
+        builder.OpenElement(sequence++, "path");
+        // From the centre the hand goes 2 right and 4 up, ending at (14,8).
+        builder.AddAttribute(sequence++, "d", "M12 6v6l2-4");
+        builder.CloseElement();
+    }
+}

@@ -1,0 +1,27 @@
+using DrameTo.Blazor.Icons.Core;
+using Microsoft.AspNetCore.Components.Rendering;
+
+namespace DrameTo.Blazor.Icons.Lucide;
+
+/// <summary>
+/// <para>
+/// <see href="https://lucide.dev/icons/clock-3"/>
+/// </para>
+/// </summary>
+public sealed class Clock3 : LucideIcon
+{
+    /// <inheritdoc />
+    protected override void AddContent(RenderTreeBuilder builder, ref int sequence)
+    {
+        // The face spans 2 to 22 on both axes, centred on the canvas.
+        builder.OpenElement(sequence++, "circle");
+        builder.AddAttribute(sequence++, "cx", "12");
+        builder.AddAttribute(sequence++, "cy", "12");
+        builder.AddAttribute(sequence++, "r", "10");
+        builder.CloseElement();
+        builder.OpenElement(sequence++, "path");
+        // After reaching the centre the hand runs 4 units right, horizontally, to (16,12).
+        builder.AddAttribute(sequence++, "d", "M12 6v6h4");
+        builder.CloseElement();
+    }
+}

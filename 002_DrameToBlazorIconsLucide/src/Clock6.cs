@@ -1,0 +1,28 @@
+using DrameTo.Blazor.Icons.Core;
+using Microsoft.AspNetCore.Components.Rendering;
+
+namespace DrameTo.Blazor.Icons.Lucide;
+
+/// <summary>
+/// <para>
+/// <see href="https://lucide.dev/icons/clock-6"/>
+/// </para>
+/// </summary>
+public sealed class Clock6 : LucideIcon
+{
+    /// <inheritdoc />
+    protected override void AddContent(RenderTreeBuilder builder, ref int sequence)
+    {
+        // The face spans 2 to 22 on both axes, centred on the canvas.
+        builder.OpenElement(sequence++, "circle");
+        builder.AddAttribute(sequence++, "cx", "12");
+        builder.AddAttribute(sequence++, "cy", "12");
+        builder.AddAttribute(sequence++, "r", "10");
+        builder.CloseElement();
+        builder.OpenElement(sequence++, "path");
+        // A single 10-unit vertical from (12,6) to (12,16) covers both hands, passing straight
+        // through the centre.
+        builder.AddAttribute(sequence++, "d", "M12 6v10");
+        builder.CloseElement();
+    }
+}
