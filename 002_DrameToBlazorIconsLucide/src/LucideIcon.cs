@@ -1,3 +1,4 @@
+using DrameTo.Blazor.Icons.Core;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using System.ComponentModel;
