@@ -42,6 +42,13 @@ public class NintendoToolsTests
         Assert.Equal(2, dict.GetAt(1));
         Assert.Equal(2, dict.IndexOf("d"));
         Assert.Equal(-1, dict.IndexOf("a"));
+
+        // As a collection of pairs, a pair matches only with its own value.
+        ICollection<KeyValuePair<string, int>> pairs = dict;
+        Assert.False(pairs.Contains(new("b", 9)));
+        Assert.False(pairs.Remove(new("b", 9)));
+        Assert.True(pairs.Remove(new("b", 2)));
+        Assert.Equal(["e", "d", "f"], keys);
     }
 
     [Fact]

@@ -97,10 +97,10 @@ public class RemappedDictionary<TKey, TValue>
     }
 
     /// <summary>
-    /// Removes by key alone; the value in the pair is not compared.
+    /// Removes the entry only when both its key and its value match the pair.
     /// </summary>
     bool ICollection<KeyValuePair<TKey, TValue>>.Remove(KeyValuePair<TKey, TValue> item)
-        => Remove(item.Key);
+        => ((ICollection<KeyValuePair<TKey, TValue>>)_dict).Remove(item) && _remap.Remove(item.Key);
 
     public void Clear()
     {
@@ -109,10 +109,10 @@ public class RemappedDictionary<TKey, TValue>
     }
 
     /// <summary>
-    /// Matches on key only; the value in the pair is ignored.
+    /// Matches on both the key and the value of the pair.
     /// </summary>
     bool ICollection<KeyValuePair<TKey, TValue>>.Contains(KeyValuePair<TKey, TValue> item)
-        => ContainsKey(item.Key);
+        => ((ICollection<KeyValuePair<TKey, TValue>>)_dict).Contains(item);
 
     public bool ContainsKey(TKey key) => _dict.ContainsKey(key);
 
