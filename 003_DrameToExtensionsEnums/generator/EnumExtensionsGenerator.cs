@@ -48,7 +48,7 @@ namespace DrameTo.Extensions.Enums.Generator
             if (ns != null)
                 sb.AppendLine($"namespace {ns}").AppendLine("{");
 
-            var accessibility = type.DeclaredAccessibility == Accessibility.Public ? "public" : "internal";
+            var accessibility = IsPublic(type) ? "public" : "internal";
             sb.AppendLine($"    {accessibility} static class {type.Name}Extensions");
             sb.AppendLine("    {");
             sb.AppendLine($"        extension({typeName} value)");
@@ -109,6 +109,10 @@ namespace DrameTo.Extensions.Enums.Generator
                 _ => Convert.ToUInt64(value),
             };
         }
+
+        // A public enum nested in a non-public type is not public, so its extensions can't be.
+        private static bool IsPublic(INamedTypeSymbol? type)
+            => type is null || type.DeclaredAccessibility == Accessibility.Public && IsPublic(type.ContainingType);
 
         private static string UnsignedName(INamedTypeSymbol underlying)
         {

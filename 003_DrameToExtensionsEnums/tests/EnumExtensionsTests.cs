@@ -33,6 +33,12 @@ public enum Plain
     C = 8,
 }
 
+internal static class Holder
+{
+    [GeneratedEnumExtensions]
+    public enum Nested { First, Second }
+}
+
 public class EnumExtensionsTests
 {
     [Fact]
@@ -70,6 +76,10 @@ public class EnumExtensionsTests
         Assert.Equal(typeof(PermissionsExtensions), ((MethodCallExpression)call.Body).Method.DeclaringType);
         Assert.Equal("Read", Permissions.Read.GetName());
         Assert.Equal("Viewing", Permissions.Read.GetDisplayName());
+
+        // A public enum nested in an internal class gets internal extensions, and the build holds.
+        Expression<Func<Holder.Nested, string?>> nested = n => n.GetName();
+        Assert.Equal(typeof(NestedExtensions), ((MethodCallExpression)nested.Body).Method.DeclaringType);
     }
 
     public static TheoryData<Permissions> PermissionValues => new(Enum.GetValues<Permissions>().Distinct().Concat([(Permissions)5, (Permissions)7, (Permissions)8, (Permissions)13]));
