@@ -1421,9 +1421,9 @@ public sealed partial class BinaryWriter : IDisposable
     {
         var buffer = encoding.GetBytes(value);
         
-        // The cast keeps only the low 16 bits. A 70,000-byte string gets a prefix of 4,464, and
-        // all 70,000 bytes still follow. The prefix matches the data only for strings of at most
-        // 65,535 encoded bytes.
+        // The prefix holds at most 65,535, so a longer string throws before any of it is written,
+        // rather than get a prefix that wraps (4,464 for 70,000 bytes).
+        ThrowHelper.ThrowIfNotBetweenOrEqualTo(buffer.Length, 0, ushort.MaxValue, nameof(value));
         Write((ushort)buffer.Length);
         BaseStream.Write(buffer);
     }

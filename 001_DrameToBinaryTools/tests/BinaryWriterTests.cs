@@ -85,6 +85,9 @@ public class BinaryWriterTests
         // The prefix counts bytes, not characters, in the current byte order.
         Assert.Equal("000668C3A96C6C6F", Written(w => w.WritePascalString("héllo"), bigEndian: true));
         Assert.Equal("0100610100620000", Written(w => w.WritePascalString(["a", "b", ""])));
+        // The prefix counts up to 65,535 bytes; a longer string throws before anything is written.
+        Assert.StartsWith("FFFF6161", Written(w => w.WritePascalString(new string('a', ushort.MaxValue))));
+        Assert.Equal("", Written(w => Assert.Throws<ArgumentOutOfRangeException>(() => w.WritePascalString(new string('a', 70000)))));
         Assert.Equal("6100620061000000", Written(w =>
         {
             w.Encoding = Encoding.Unicode;
