@@ -56,28 +56,16 @@ namespace DrameTo.Extensions.Enums
                 switch (Unsafe.SizeOf<T>())
                 {
                     case 1:
-                        {
-                            var v = Unsafe.As<T, byte>(ref value);
-                            return v;
-                        }
+                        return Unsafe.As<T, byte>(ref value);
 
                     case 2:
-                        {
-                            var v = Unsafe.As<T, ushort>(ref value);
-                            return v;
-                        }
+                        return Unsafe.As<T, ushort>(ref value);
 
                     case 4:
-                        {
-                            var v = Unsafe.As<T, uint>(ref value);
-                            return v;
-                        }
+                        return Unsafe.As<T, uint>(ref value);
 
                     case 8:
-                        {
-                            var v = Unsafe.As<T, ulong>(ref value);
-                            return v;
-                        }
+                        return Unsafe.As<T, ulong>(ref value);
 
                     default:
                         throw new InvalidOperationException("Invalid enum size.");
