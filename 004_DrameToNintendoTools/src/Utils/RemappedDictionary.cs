@@ -194,11 +194,11 @@ public class RemappedDictionary<TKey, TValue>
         if (index == newIndex) return;
         ThrowIfOutOfRange(index, 0, _remap.Count);
         ThrowIfOutOfRange(newIndex, 0, _remap.Count);
-        var data = _remap[index];
+        var key = _remap[index];
         // After removal, newIndex refers to the shortened list, so moving 0 to 2 in [a,b,c] gives
         // [b,c,a].
         _remap.RemoveAt(index);
-        _remap.Insert(newIndex, data);
+        _remap.Insert(newIndex, key);
     }
 
     public IEnumerator<KeyValuePair<TKey, TValue>> GetEnumerator()
