@@ -10,8 +10,8 @@ public sealed class SearchCode : LucideIcon
 {
     protected override void AddContent(RenderTreeBuilder builder, ref int sequence)
     {
-        // Right bracket, from (13,13.5) out to (15,11) and back to (13,8.5); line 123 mirrors it
-        // about the lens centre.
+        // Right bracket, from (13,13.5) out to (15,11) and back to (13,8.5); the third path mirrors
+        // it about the lens centre.
         builder.OpenElement(sequence++, "path");
         builder.AddAttribute(sequence++, "d", "m13 13.5 2-2.5-2-2.5");
         builder.CloseElement();
