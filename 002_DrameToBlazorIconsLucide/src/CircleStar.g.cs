@@ -1,5 +1,4 @@
 using Microsoft.AspNetCore.Components.Rendering;
-using DrameTo.Blazor.Icons;
 
 namespace DrameTo.Blazor.Icons.Lucide;
 
